@@ -179,6 +179,9 @@ namespace PrerequisiteCheck
                         lblCodecsStatus.Visible = false;
                         lnkCodecDownloader.Visible = false;
                         imgCodecs.Visible = false;
+                        lblKLiteStatus.Visible = false;
+                        lnkKLiteDownloader.Visible = false;
+                        imgKLite.Visible = false;
                         lblKLite64Note.Visible = false;
                         // Clearing the note makes AdjustHeight use the smaller margin.
                         lblCodecsNote.Text = "";

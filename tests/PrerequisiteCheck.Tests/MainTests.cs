@@ -55,5 +55,30 @@ namespace PrerequisiteCheck.Tests
                 Assert.Equal("NVIDIA GPU acceleration is supported.", Find<Label>(main, "lblStatus").Text);
             }
         }
+
+        [Theory]
+        [InlineData("", "not supported", "")]
+        [InlineData("kGpu_CUDA=kUnsupported\nkGpu_ATI=kUnknown", "not supported", "")]
+        [InlineData("kGpu_CUDA=kNoDriverFound", "NVIDIA", "lblDriversStatus lnkDriversDownloader")]
+        [InlineData("kGpu_ATI=kNoDriverFound", "AMD", "lblDriversStatus lnkDriversDownloader lblDriversManual lnkDriversManual")]
+        [InlineData("kGpu_ATI=kNoAmdCodecs", "AMD", "lblDriversStatus lblCodecsStatus lnkCodecDownloader")]
+        [InlineData("kGpu_ATI=kNoKLite32", "AMD", "lblDriversStatus lblCodecsStatus lblKLiteStatus lnkKLiteDownloader lblKLite64Note")]
+        [InlineData("kGpu_CUDA=kReady", "NVIDIA", "lblDriversStatus")]
+        [InlineData("kGpu_ATI=kReady", "AMD", "lblDriversStatus lblCodecsStatus lblKLiteStatus")]
+        public void CheckDrawsTheRowsOfTheAnswer(string standIn, string status, string visibleRows)
+        {
+            using (Main main = Start(standIn))
+            {
+                Assert.Contains(status, Find<Label>(main, "lblStatus").Text);
+                string[] rows = { "lblDriversStatus", "lnkDriversDownloader", "lblDriversManual", "lnkDriversManual", "lblCodecsStatus", "lnkCodecDownloader", "lblKLiteStatus", "lnkKLiteDownloader", "lblKLite64Note" };
+                foreach (string row in rows)
+                {
+                    Control control = main.Controls[row];
+                    Assert.True((" " + visibleRows + " ").Contains(" " + row + " ") == control.Visible, row);
+                    if (control.Visible)
+                        Assert.True(control.Bottom < Find<LinkLabel>(main, "lnkAMDXCode").Top, row + " overlaps the bottom of the form");
+                }
+            }
+        }
     }
 }
