@@ -83,6 +83,9 @@ namespace PrerequisiteCheck
             // The link range covers only the first four characters of the label text, so the label
             // must start with the clickable word.
             lnkDriversManual.Links.Add(0, "here".Length, kxAtiDriverManual);
+            lnkCodecDownloader.Links.Add(0, "Codec Pack Download".Length, kxCodecDownloader);
+            lnkKLiteDownloader.Links.Add(0, "K-Lite Download".Length, kxCodecDownloader);
+            lnkAMDXCode.Links.Add(0, "AMD XCode Pack Download".Length, kXcodePackPath);
 
             if (mGpuAvailability == SystemHelper.ETranscoderAvailability.kNoGPUsFound ||
                 mGpuAvailability == SystemHelper.ETranscoderAvailability.kUnsupported ||

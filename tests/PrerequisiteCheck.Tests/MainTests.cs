@@ -45,6 +45,17 @@ namespace PrerequisiteCheck.Tests
             return (T)main.Controls[name];
         }
 
+        /// <summary>
+        /// Clicks the link as a user would; Mono's Process.Start of a URL throws Win32Exception.
+        /// </summary>
+        private static void Click(Main main, string link)
+        {
+            LinkLabel label = Find<LinkLabel>(main, link);
+            MethodInfo onLinkClicked = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic);
+            TargetInvocationException thrown = Assert.Throws<TargetInvocationException>(() => onLinkClicked.Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) }));
+            Assert.IsType<Win32Exception>(thrown.InnerException);
+        }
+
         [Fact]
         public void StartShowsTitleAndStatus()
         {
@@ -79,6 +90,51 @@ namespace PrerequisiteCheck.Tests
                         Assert.True(control.Bottom < Find<LinkLabel>(main, "lnkAMDXCode").Top, row + " overlaps the bottom of the form");
                 }
             }
+        }
+
+        [Theory]
+        [InlineData("kGpu_CUDA=kNoDriverFound", "http://www.nvidia.com/Download/Scan.aspx?lang=en-us")]
+        [InlineData("kGpu_ATI=kNoDriverFound", "http://www2.ati.com/drivers/auto/amddriverdownloader.exe")]
+        public void LinksCarryTheirAddresses(string standIn, string driversAddress)
+        {
+            using (Main main = Start(standIn))
+            {
+                Assert.Equal(driversAddress, Find<LinkLabel>(main, "lnkDriversDownloader").Links[0].LinkData);
+                Assert.Equal("http://www2.ati.com/drivers/12-6_vista_win7_32-64_xcode.exe", Find<LinkLabel>(main, "lnkDriversManual").Links[0].LinkData);
+                Assert.Equal("http://www.alnoza.com/r/FreeCodecPack.html", Find<LinkLabel>(main, "lnkCodecDownloader").Links[0].LinkData);
+                Assert.Equal("http://www.alnoza.com/r/FreeCodecPack.html", Find<LinkLabel>(main, "lnkKLiteDownloader").Links[0].LinkData);
+                Assert.Equal("http://tools.alnoza.com/utils/AtiXcodePack.exe", Find<LinkLabel>(main, "lnkAMDXCode").Links[0].LinkData);
+            }
+        }
+
+        [Fact]
+        public void ClickPollsUntilTheAnswerChanges()
+        {
+            using (Main main = Start("kGpu_ATI=kNoDriverFound"))
+            {
+                Click(main, "lnkDriversDownloader");
+                Pump(1500);
+                Assert.False(Find<Label>(main, "lblCodecsStatus").Visible);
+
+                File.WriteAllText(StandInFile, "kGpu_ATI=kNoAmdCodecs");
+                Pump(1500);
+                Assert.Contains("AMD drivers are up to date", Find<Label>(main, "lblDriversStatus").Text);
+                Assert.True(Find<Label>(main, "lblCodecsStatus").Visible);
+
+                File.WriteAllText(StandInFile, "kGpu_ATI=kReady");
+                Pump(1500);
+                Assert.False(Find<Label>(main, "lblKLiteStatus").Visible);
+            }
+        }
+
+        [Fact]
+        public void CloseEndsTheProgram()
+        {
+            Main main = Start("kGpu_ATI=kNoAmdCodecs");
+            Click(main, "lnkCodecDownloader");
+            Find<Button>(main, "btnClose").PerformClick();
+            Pump(200);
+            Assert.True(main.IsDisposed);
         }
     }
 }
