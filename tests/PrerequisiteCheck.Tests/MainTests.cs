@@ -136,5 +136,18 @@ namespace PrerequisiteCheck.Tests
             Pump(200);
             Assert.True(main.IsDisposed);
         }
+
+        [Fact]
+        public void DontShowIsStoredInTheRegistry()
+        {
+            using (Main main = Start("kGpu_CUDA=kReady"))
+            {
+                CheckBox dontShow = Find<CheckBox>(main, "cbDontShow");
+                dontShow.Checked = true;
+                Assert.Equal(1, Registry.CurrentUser.OpenSubKey(@"Software\FreeStudio").GetValue("ShowPrerequisiteForm"));
+                dontShow.Checked = false;
+                Assert.Equal(0, Registry.CurrentUser.OpenSubKey(@"Software\FreeStudio").GetValue("ShowPrerequisiteForm"));
+            }
+        }
     }
 }
