@@ -63,16 +63,8 @@ namespace AlnoZa.AppFx
         {
             ComponentResourceManager resources = new ComponentResourceManager(mForm.GetType());
             resources.ApplyResources(mForm, "$this", culture);
-            ApplyCulture(resources, mForm.Controls, culture);
-        }
-
-        private static void ApplyCulture(ComponentResourceManager resources, Control.ControlCollection controls, CultureInfo culture)
-        {
-            foreach (Control control in controls)
-            {
+            foreach (Control control in mForm.Controls)
                 resources.ApplyResources(control, control.Name, culture);
-                ApplyCulture(resources, control.Controls, culture);
-            }
         }
     }
 }
