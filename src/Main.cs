@@ -145,14 +145,14 @@ namespace PrerequisiteCheck
         /// visibility explicitly, because the same form is redrawn again whenever the polling timer
         /// sees a change.
         /// </summary>
-        private void UpdateState(SystemHelper.ETranscoderAvailability ret)
+        private void UpdateState(SystemHelper.ETranscoderAvailability availability)
         {
             Text = StringResources.GpuPrerequisiteCheck;
             lblTitle.Text = StringResources.PrerequisiteCheck;
             lblDriversManual.Visible = false;
             lnkDriversManual.Visible = false;
 
-            switch (ret)
+            switch (availability)
             {
                 case SystemHelper.ETranscoderAvailability.kNoGPUsFound:
                 case SystemHelper.ETranscoderAvailability.kUnsupported:
@@ -265,7 +265,7 @@ namespace PrerequisiteCheck
                     lblKLiteStatus.Visible = true;
                     lnkKLiteDownloader.Visible = true;
                     // The 32-bit variant adds a note placed directly under the K-Lite label.
-                    if (ret == SystemHelper.ETranscoderAvailability.kNoKLite32)
+                    if (availability == SystemHelper.ETranscoderAvailability.kNoKLite32)
                     {
                         lblKLite64Note.Visible = true;
                         lblKLite64Note.Text = StringResources.KLite64Note;
