@@ -23,7 +23,7 @@ namespace PrerequisiteCheck
         private EGpuTranscoder mGpu = EGpuTranscoder.kGpu_None;
         private SystemHelper.ETranscoderAvailability mGpuAvailability = SystemHelper.ETranscoderAvailability.kUnknown;
 
-        private int mDpiRetry = 0;
+        private int mPollRetry = 0;
         private int mLastHeight;
 
         private IContainer components;
@@ -326,7 +326,7 @@ namespace PrerequisiteCheck
         /// </summary>
         private void UpdateStateTimer_Tick(object sender, EventArgs e)
         {
-            mDpiRetry++;
+            mPollRetry++;
             // Re-checks only the transcoder chosen at startup; a different card is not picked up
             // without restarting.
             SystemHelper.ETranscoderAvailability availability = SystemHelper.GetTranscoderAvailability(mGpu);
@@ -334,7 +334,7 @@ namespace PrerequisiteCheck
                 return;
 
             UpdateStateTimer.Stop();
-            mDpiRetry = 0;
+            mPollRetry = 0;
             UpdateState(availability);
             mGpuAvailability = availability;
         }
